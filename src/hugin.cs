@@ -22,8 +22,136 @@ namespace DorriBex
     /// FT202 kasa kayıt uygulaması
     /// </summary>
     
-    public partial class hugin : Form
+    public partial class hugin : Form, IBridge
     {
+        public static string sqlserver = "", sqluser = "", sqlpassword = "", sqldatabase = "";
+        private static IConnection conn;
+        private string kasaip = "", kasaport = "", kasaserino = "";
+        private bool satisaktif = false;
+        private int maxplu = 1;
+        private string kasiyer = "", kasiyersifre = "";
+        private int kasiyerno = 0;
+        private DataTable urunler = new DataTable();
+        private DataTable satislar = new DataTable();
+
+        public hugin()
+        {
+            InitializeComponent();
+            sqlserver = ConfigurationManager.AppSettings["SQL_Server"].Trim();
+            sqluser = ConfigurationManager.AppSettings["SQL_User"].Trim();
+            sqlpassword = SifreCoz(ConfigurationManager.AppSettings["SQL_Password"].Trim());
+            sqldatabase = ConfigurationManager.AppSettings["SQL_Database"].Trim();
+            kasaip = ConfigurationManager.AppSettings["Cash_IpAdress"].Trim();
+            kasaport = ConfigurationManager.AppSettings["Cash_Port"].Trim();
+            kasaserino = ConfigurationManager.AppSettings["Cash_Serial"].Trim();
+            cursorsatis();
+        }
+
+        /// <summary>
+        /// With SQL settings saved the tabs stay hidden until a main button opens one; without
+        /// them only the program settings tab shows and the main buttons wait for btn_akaydet.
+        /// </summary>
+        private void hugin_Load(object sender, EventArgs e)
+        {
+            tabana.TabPages.Clear();
+            if (sqldatabase != "")
+            {
+                tbfirma.Text = sqldatabase;
+                plumaxoku();
+                tabana.Visible = false;
+            }
+            else
+            {
+                tabana.TabPages.Add(tabprogram);
+                btnsatis.Enabled = false;
+                btnplu.Enabled = false;
+                btnkasiyer.Enabled = false;
+                btndepart.Enabled = false;
+                btnkasap.Enabled = false;
+                btnkasab.Enabled = false;
+            }
+        }
+
+        /// <summary>maxplu mirrors PluNo.Sonpluno, which plumaxyaz keeps.</summary>
+        private void plumaxoku()
+        {
+            SqlConnection Vt = new SqlConnection();
+            Vt.ConnectionString = "Server=" + sqlserver + ";Database=DorriBex;User Id=" + sqluser + ";Password=" + sqlpassword;
+            try
+            {
+                Vt.Open();
+                SqlCommand Komut = new SqlCommand();
+                Komut.Connection = Vt;
+                Komut.CommandText = "SELECT Sonpluno FROM PluNo";
+                SqlDataReader oku = Komut.ExecuteReader();
+                if (oku.Read())
+                    maxplu = Convert.ToInt32(oku["Sonpluno"].ToString());
+                oku.Close();
+                Vt.Close();
+            }
+            catch (SqlException ex)
+            {
+                MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public IConnection Connection
+        {
+            get { return conn; }
+            set { conn = value; }
+        }
+
+        public ICompactPrinter Printer
+        {
+            get { return printer; }
+        }
+
+        public void Log(string log)
+        {
+            System.Diagnostics.Trace.WriteLine(log);
+        }
+
+        public void Log()
+        {
+            if (printer != null)
+                Log(printer.GetLastLog());
+        }
+
+        /// <summary>MatchExDevice calls this before the first printer exists.</summary>
+        private void SetFiscalId(string id)
+        {
+            fiscalId = id;
+            if (printer != null)
+                printer.FiscalRegisterNo = id;
+        }
+
+        /// <summary>The SQL password's coding in the .config: SifreCoz(Sifrele(x)) == x.</summary>
+        private static string Sifrele(string sifre)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(sifre));
+        }
+
+        private static string SifreCoz(string sifre)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(sifre));
+        }
+
+        /// <summary>
+        /// btn_akaydet closes this tab, so the table buttons first save the settings typed here
+        /// and build from them.
+        /// </summary>
+        private void btn_tbkur_Click(object sender, EventArgs e)
+        {
+            ayarkaydet();
+            huginTb();
+        }
+
+        private void btn_tbgun_Click(object sender, EventArgs e)
+        {
+            ayarkaydet();
+            huginUtb(Convert.ToInt32(nu_utb.Value));
+        }
+
         /// <summary>
         /// Builds the whole schema in dependency order: Satislar needs Satis, Odeme and Plu, and
         /// Import needs Satislar. The statements run one by one without a transaction. A failure
