@@ -366,14 +366,14 @@ namespace DorriBex
                             ((TextBox)tabdepartman.Controls["tb_dep" + (i + 1)]).Text = par;
                         }
 
-                        // The second parameter is the department's VAT number and is used as-is as
-                        // the combo index. A value outside the combo's items throws, and the catch
-                        // stops the loop.
+                        // The second parameter is the department's one-based VAT number, so the
+                        // combo index is one less, as btn_depyaz sent it. A value outside the
+                        // combo's items throws, and the catch stops the loop.
                         kdvno = response.GetNextParam();
                         if (!string.IsNullOrEmpty(kdvno))
                         {
                             kdvno = kdvno.Replace('\0', ' ').Trim();
-                            ((ComboBox)tabdepartman.Controls["cb_kdv" + (i + 1)]).SelectedIndex = Convert.ToInt32(kdvno);
+                            ((ComboBox)tabdepartman.Controls["cb_kdv" + (i + 1)]).SelectedIndex = Convert.ToInt32(kdvno) - 1;
                         }
                     }
                     catch (TimeoutException)
