@@ -1393,6 +1393,7 @@ namespace DorriBex
             this.tabana.Location = new System.Drawing.Point(150, 10);
             this.tabana.Name = "tabana";
             this.tabana.SelectedIndex = 0;
+            this.tabana.TabStop = false;
             this.tabana.Size = new System.Drawing.Size(940, 640);
             // 
             // tabprogram
