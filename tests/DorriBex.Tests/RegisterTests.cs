@@ -143,7 +143,7 @@ public class RegisterTests
     }
 
     /// <summary>Double-clicks the row of Urunliste whose code is given.</summary>
-    public static void Pick(Form list, string code)
+    internal static void Pick(Form list, string code)
     {
         var grid = Dialogs.Control<DataGridView>(list, "dgurun");
         var row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ekodu"].Value.ToString() == code);

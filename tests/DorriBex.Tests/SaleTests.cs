@@ -9,7 +9,7 @@ public class SaleTests
     public const string Bread = "8690000000017", Milk = "8690000000024";
 
     /// <summary>A shop with two register products, the first in quick-sale slot 1.</summary>
-    public static Shop Stocked()
+    internal static Shop Stocked()
     {
         var shop = new Shop();
         shop.Sql("DorriBex", "INSERT INTO Plu (Pid, adi, barkod, fiyat, vergi, sbag, gbag, tartili) VALUES (1, 'EKMEK', '" + Bread + "', 5, 1, 20, 1, 0), (2, 'SÜT', '" + Milk + "', 12.5, 8, 30, 1, 0)");
@@ -17,7 +17,7 @@ public class SaleTests
         return shop;
     }
 
-    public static void Pay(Shop shop, string button)
+    internal static void Pay(Shop shop, string button)
     {
         using (var d = new Dialogs((Action<Form>)(f => Dialogs.Control<Button>(f, "btn_tamam").PerformClick())))
             shop.Click(button);
