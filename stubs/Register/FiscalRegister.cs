@@ -42,7 +42,6 @@ namespace FP300Register
         private readonly string[] deptName = Enumerable.Range(1, 8).Select(i => "DEPARTMAN " + i).ToArray();
         private readonly int[] deptVat = Enumerable.Repeat(1, 8).ToArray();
         private readonly string[] cashierName = new string[10];
-        private readonly string[] cashierPassword = new string[10];
         private int signedIn;
         private Receipt open, last;
         private int z = 1;
@@ -54,7 +53,7 @@ namespace FP300Register
         public FiscalRegister(TextWriter printout)
         {
             this.printout = printout;
-            for (int i = 0; i < 10; i++) { cashierName[i] = "KASİYER " + (i + 1); cashierPassword[i] = ""; }
+            for (int i = 0; i < 10; i++) cashierName[i] = "KASİYER " + (i + 1);
         }
 
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
@@ -178,7 +177,6 @@ namespace FP300Register
                 case "SaveCashier":
                     if (!In(r.Int(0), 0, 9)) return ErrorCodes.BadIndex;
                     cashierName[r.Int(0)] = r.Args[1];
-                    cashierPassword[r.Int(0)] = r.Args[2];
                     f.Add(r.Args[1]);
                     return ErrorCodes.None;
                 case "SignInCashier":
