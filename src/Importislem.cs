@@ -93,6 +93,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                baglanti_1.Close();
+            }
 
         }
 
@@ -219,6 +223,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                baglanti_1.Close();
+            }
 
         }
 
@@ -263,6 +271,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                baglanti_1.Close();
             }
         }
 
@@ -314,6 +326,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                baglanti_1.Close();
             }
 
             return callanix_urun;
@@ -411,6 +427,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                baglanti_1.Close();
+            }
 
             return ikayit;
         }
@@ -481,6 +501,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                baglanti_1.Close();
             }
 
             return caribag;
@@ -611,6 +635,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                baglanti_1.Close();
+            }
         }
 
         void VergiIslem()
@@ -662,6 +690,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                baglanti_1.Close();
             }
         }
 

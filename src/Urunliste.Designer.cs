@@ -79,6 +79,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen ayarlarınızı kontrol ediniz.", "Sunucu Erşimi", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                sqlConnection.Close();
+            }
         }
 
         private void Urunliste_Load(object sender, EventArgs e)

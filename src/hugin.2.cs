@@ -226,6 +226,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                conn.Close();
+            }
 
         }
 
@@ -284,6 +288,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                conn.Close();
             }
         }
 
@@ -499,6 +507,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -599,6 +611,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void btnkasiyer_Click(object sender, EventArgs e)
@@ -680,6 +696,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                conn.Close();
             }
         }
 

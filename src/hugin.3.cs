@@ -47,6 +47,10 @@ namespace DorriBex {
             {
                 MessageBox.Show("Hata No:" + err.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                Vt.Close();
+            }
         }
 
         /// <summary>
@@ -202,6 +206,10 @@ namespace DorriBex {
             {
                 MessageBox.Show("Hata No:" + err.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                Vt.Close();
+            }
         }
 
         private void btn_ilkk_Click(object sender, EventArgs e)
@@ -311,6 +319,10 @@ namespace DorriBex {
             catch (SqlException err)
             {
                 MessageBox.Show("Hata No:" + err.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen ayarlarınızı kontrol ediniz.", "Sunucu Erşimi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Vt.Close();
             }
         }
 
@@ -600,6 +612,10 @@ namespace DorriBex {
             {
                 MessageBox.Show("Hata No:" + err.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                Vt.Close();
+            }
         }
 
         /// <summary>
@@ -660,6 +676,10 @@ namespace DorriBex {
             {
                 MessageBox.Show("Hata No:" + err.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                Vt.Close();
+            }
         }
 
         /// <summary>
@@ -716,6 +736,10 @@ namespace DorriBex {
                     catch (SqlException err)
                     {
                         MessageBox.Show("Hata No:" + err.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    finally
+                    {
+                        Vt.Close();
                     }
 
 

@@ -92,6 +92,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + hata.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                sqlbaglanti.Close();
+            }
         }
 
         private void btn_pluoku_Click(object sender, EventArgs e)
@@ -195,6 +199,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + hata.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
+            }
+            finally
+            {
+                sqlbaglanti.Close();
             }
             // Values are positional and must keep the column order above. The leading 1 fills chk.
             urunler.Rows.Add(

@@ -91,6 +91,8 @@ namespace DorriBex {
                 }
 			} catch (SqlException e) {
 				MessageBox.Show( "Hata No:" + e.Number.ToString() + "\n" + "Sunucu ayarları yanlış." + "\n" + "\n" + "Lütfen Tekrar kontrol ediniz." , "Sunucu Ayarları" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+			} finally {
+				baglanti.Close( );
 			}
 		}
 
@@ -471,6 +473,8 @@ namespace DorriBex {
 				}
 			} catch (SqlException e) {
 				MessageBox.Show( "Hata No:" + e.Number.ToString() + "\n" + "Sunucu ayarları yanlış." + "\n" + "\n" + "Lütfen Tekrar kontrol ediniz." , "Sunucu Ayarları" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+			} finally {
+				baglanti.Close( );
 			}
 		}
 
@@ -525,6 +529,8 @@ namespace DorriBex {
 				}
 			} catch (SqlException e) {
 				MessageBox.Show( "Hata No:" + e.Number.ToString() + "\n" + "Sunucu ayarları yanlış." + "\n" + "\n" + "Lütfen Tekrar kontrol ediniz." , "Sunucu Ayarları" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+			} finally {
+				baglanti.Close( );
 			}
 		}
 	

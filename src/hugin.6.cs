@@ -592,6 +592,10 @@ namespace DorriBex
                        "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.",
                           "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
            }
+           finally
+           {
+               conn.Close();
+           }
         }
 
         private void btn_ekayit_Click(object sender, EventArgs e)
@@ -647,6 +651,10 @@ namespace DorriBex
                         "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.",
                            "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void tusata()
@@ -698,6 +706,10 @@ namespace DorriBex
                 MessageBox.Show("Hata No:" + sqe.Number.ToString() + '\n' +
                         "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.",
                            "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                conn.Close();
             }
 
             // The tooltips are set even when the database read failed. In that case they show

@@ -93,6 +93,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                Vt.Close();
+            }
         }
 
         public IConnection Connection
@@ -232,6 +236,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:"+ex.Number.ToString()+'\n'+"Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                myConnection.Close();
+            }
         }
         /// <summary>
         /// Applies one upgrade step chosen by tip: 1 adds Etiket, 2 adds the gbag and tartili
@@ -280,6 +288,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                myConnection.Close();
             }
         }
         /// <summary>
@@ -592,6 +604,10 @@ namespace DorriBex
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                myConnection.Close();
+            }
         }
         /// <summary>
         /// satir must be 1 to 6 because it is concatenated into the column name; only the value is
@@ -624,6 +640,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                myConnection.Close();
             }
         }
         /// <summary>
