@@ -185,10 +185,9 @@ namespace DorriBex
 
                     if (zsatis.Rows.Count > 0)
                     {
-                        // The displayed and posted total counts only rows with ubag > 0. Rows with
-                        // ubag 0 are still posted as Ehareket lines in ImportIslemYap, but they
-                        // add nothing to the header total.
-                        stop = Convert.ToDecimal(zsatis.Compute("SUM(tutar)", "ubag>0"));
+                        // The displayed and posted total counts every row, as ImportIslemYap
+                        // posts every row as an Ehareket line.
+                        stop = Convert.ToDecimal(zsatis.Compute("SUM(tutar)", ""));
                         btn_impyap.Enabled = true;
                         btn_excel.Enabled = true;
                     }
@@ -370,9 +369,10 @@ namespace DorriBex
                 {
                     // VergiIslem must run before ImportIslemYap. It zeroes vrgtop and loads the
                     // rates into vrgsno, and the VAT per slot is accumulated against those.
-                    // Without it, totals from a previous import in the same form would carry over.
-                    VergiIslem();
-                    ImportIslemYap(caribag);
+                    // Without it, totals from a previous import in the same form would carry over,
+                    // so nothing is posted when the rates could not be read.
+                    if (VergiIslem())
+                        ImportIslemYap(caribag);
                 }
                 else
                 {
@@ -548,9 +548,9 @@ namespace DorriBex
                         
                         //Alanlar hesaplanıyor
                         zkdv = 1 + Convert.ToDecimal(satir["vergi"].ToString().Trim()) / 100;
-                        // A line with zero quantity and zero amount is posted with unit price 0,
-                        // so it never divides by zero.
-                        if (Convert.ToDecimal(satir["adet"].ToString().Trim())==0 && Convert.ToDecimal(satir["tutar"].ToString().Trim())==0)
+                        // A line with zero quantity is posted with unit price 0, so it never
+                        // divides by zero.
+                        if (Convert.ToDecimal(satir["adet"].ToString().Trim())==0)
                         {
                             eCommand.Parameters.AddWithValue("@zfiyat", 0);
                         }
@@ -641,7 +641,7 @@ namespace DorriBex
             }
         }
 
-        void VergiIslem()
+        bool VergiIslem()
         {
             // vrgsno and vrgtop are form fields, so they keep their values between imports unless
             // they are reset here.
@@ -680,6 +680,7 @@ namespace DorriBex
 
                     dr_1.Close();
                     baglanti_1.Close();
+                    return true;
                 }
                 else
                 {
@@ -695,6 +696,7 @@ namespace DorriBex
             {
                 baglanti_1.Close();
             }
+            return false;
         }
 
         private void btn_excel_Click(object sender, EventArgs e)
