@@ -92,6 +92,9 @@ namespace DorriBex
 
         private void dgurun_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            // An empty list has no current row to pick.
+            if (dgurun.CurrentRow == null)
+                return;
             urunkod = dgurun.CurrentRow.Cells["ekodu"].Value.ToString();
             urunad = dgurun.CurrentRow.Cells["eadi"].Value.ToString();
             DialogResult = DialogResult.OK;

@@ -257,8 +257,8 @@ namespace DorriBex
                     {
                         tb_dep1.Text = dataReader["departman1"].ToString();
                         // kdvno is used directly as the combo index, so the combo must already
-                        // hold its items. Only SqlException is caught here, so a non-numeric value
-                        // or an index past the item count leaves this method as an exception.
+                        // hold its items. A non-numeric value or an index past the item count
+                        // stops the read with a failure message.
                         cb_kdv1.SelectedIndex = Convert.ToInt32(dataReader["kdvno1"].ToString());
                         tb_dep2.Text = dataReader["departman2"].ToString();
                         cb_kdv2.SelectedIndex = Convert.ToInt32(dataReader["kdvno2"].ToString());
@@ -288,6 +288,10 @@ namespace DorriBex
             catch (SqlException ex)
             {
                 MessageBox.Show("Hata No:" + ex.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            catch
+            {
+                MessageBox.Show("İŞLEM BAŞARISIZ", "Departman Okuma", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -429,8 +433,9 @@ namespace DorriBex
 
                         else
                         {
-                        vergiyaz(i+1,text);
-                         MessageBox.Show("İŞLEM BAŞARILI", "KDV" +(i+1).ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            // A rate the device rejects is not saved, and the loop stops.
+                            MessageBox.Show("İŞLEM BAŞARISIZ", "Vergi Gönderme", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            break;
                         }
                         // Set once any rate has gone through, so the combos below are rebuilt even
                         // if a later rate stopped the loop.
@@ -549,7 +554,8 @@ namespace DorriBex
                             departmanyaz(package,text,vatrateno-1);
 
                             string par= response.GetNextParam();
-                            string kvd = ((ComboBox)tabdepartman.Controls["cb_kdv" + (i + 1)]).SelectedItem.ToString();
+                            // Convert.ToString gives "" when the combo has no selection.
+                            string kvd = Convert.ToString(((ComboBox)tabdepartman.Controls["cb_kdv" + (i + 1)]).SelectedItem);
                             MessageBox.Show("İŞLEM BAŞARILI", par + "  KDV %" + kvd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         else

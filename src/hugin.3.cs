@@ -568,10 +568,11 @@ namespace DorriBex {
                 catch
                 {
                     MessageBox.Show("Güncelleme hatası.!", "Kasa Stok Güncelleme", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    tb_pr.Visible = false;
                 }
-                // tb_pr.Visible is the flag that ticked rows were found. The empty-list and
-                // nothing-ticked branches leave it hidden, so neither the success message nor
-                // pluyaz runs for them.
+                // tb_pr.Visible is the flag that ticked rows were all read. The empty-list,
+                // nothing-ticked and error branches leave it hidden, so neither the success message
+                // nor pluyaz runs for them.
                 if (tb_pr.Visible == true)
                 {
                     MessageBox.Show("Stoklar başarıyla güncellendi.", "Kasa Stok Güncelleme", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -736,6 +737,9 @@ namespace DorriBex {
                     catch (SqlException err)
                     {
                         MessageBox.Show("Hata No:" + err.Number.ToString() + '\n' + "Sunucu ayarları yanlış." + '\n' + '\n' + "Lütfen Tekrar kontrol ediniz.", "Sunucu Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        // Plu was not emptied, so no deletion is reported.
+                        tb_pr.Visible = false;
+                        return;
                     }
                     finally
                     {

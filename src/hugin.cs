@@ -435,6 +435,11 @@ namespace DorriBex
             catch (Exception ex)
             {
                 MessageBox.Show("İŞLEM BAŞARISIZ: " + hataTipi + ex.Message, "Kasa Bağlantısı", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (Connection != null)
+                {
+                    Connection.Close();
+                }
+                Connection = null;
             }
         }
         /// <summary>
@@ -706,9 +711,12 @@ namespace DorriBex
                 string hataTipi = "BAĞLANTI HATASI: ";
                 try
                 {
-                    if (Connection.IsOpen)
+                    // btn_baglan may already have closed the link and nulled Connection; the
+                    // button then only goes back to "Kapalı".
+                    if (Connection == null || Connection.IsOpen)
                     {
-                        Connection.Close();
+                        if (Connection != null)
+                            Connection.Close();
                         Connection = null;
                         btn_gkd.Text = "Kapalı";
                         btn_gkd.Image = DorriBex.Properties.Resources.red;

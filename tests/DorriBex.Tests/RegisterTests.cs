@@ -83,6 +83,19 @@ public class RegisterTests
             shop.Click("btn_gkd");
             Assert.Equal("Kapalı", shop.Get<Button>("btn_gkd").Text);
             Assert.Null(shop.Get<IConnection>("conn"));
+
+            // The link tab's button closes the link this button opened; the button then only resets.
+            shop.Link();
+            shop.Click("btnkasab");
+            using (var d = new Dialogs())
+                shop.Click("btn_baglan");
+            shop.Click("btnkasab");
+            using (var d = new Dialogs())
+            {
+                shop.Click("btn_gkd");
+                Assert.Empty(d.Seen);
+            }
+            Assert.Equal("Kapalı", shop.Get<Button>("btn_gkd").Text);
         }
     }
 
@@ -180,6 +193,14 @@ public class RegisterTests
             }
             var saved = shop.Rows("DorriBex", "SELECT kdv2, kdv3, kdv4 FROM Vergi")[0].Select(Convert.ToInt32);
             Assert.Equal(new[] { 7, 5, 8 }, saved);
+
+            shop.Get<TextBox>("tb_kdv1").Text = "100";
+            using (var d = new Dialogs())
+            {
+                shop.Click("btn_kdvyaz");
+                Assert.Equal("Vergi Gönderme: İŞLEM BAŞARISIZ", d.Seen.Last());
+            }
+            Assert.Equal(0, Convert.ToInt32(shop.Rows("DorriBex", "SELECT kdv1 FROM Vergi")[0][0]));
         }
     }
 
@@ -219,6 +240,14 @@ public class RegisterTests
             {
                 shop.Click("btn_depyaz");
                 Assert.Equal(new[] { "Gönderme Onayı: Departman bilgileri kasaya gönderilsin mi?", "Departman Gönderme: İŞLEM BAŞARISIZ" }, d.Seen);
+            }
+
+            shop.Click("btndepart");
+            shop.Sql("DorriBex", "UPDATE Departman SET kdvno2=9");
+            using (var d = new Dialogs())
+            {
+                shop.Click("btndepart");
+                Assert.Equal(new[] { "Departman Okuma: İŞLEM BAŞARISIZ" }, d.Seen);
             }
         }
     }
