@@ -45,8 +45,9 @@ namespace DorriBex
                         ourun.tarti = Convert.ToInt32(plukayit["tartili"].ToString());
                         ourun.barkod = plukayit["barkod"].ToString();
                         ourun.kategory = 1;
-                        // urunsatir creates the urunler columns only when this Pid is 1. Ordering
-                        // by Pid puts that row ahead of the higher numbers.
+                        // urunsatir creates the urunler columns for Pid 1, or for the first row
+                        // when they are missing. Ordering by Pid puts that row ahead of the higher
+                        // numbers.
                         urunsatir(ourun, Convert.ToInt32(plukayit["Pid"].ToString()));
                         // Lets the grid repaint each row as it is added. Message processing resets
                         // Cursor.Current, so the wait cursor is set again afterwards.
@@ -118,7 +119,7 @@ namespace DorriBex
             string ekodu = "", btipi = "", gadi = "", bicerik = "";
             decimal vyuzde = 0, esira = 0;
             int grupbag = 0, sverno = 0;
-            if (pno == 1)
+            if (pno == 1 || urunler.Columns.Count < 12)
             {
                 // Adds 13 columns, so after the first build the count never drops below 12 and the
                 // schema is not added twice. urunler.Clear() in pluoku keeps the columns.
@@ -153,6 +154,10 @@ namespace DorriBex
                     urunler.Columns["bicerik"].DefaultValue = "0-0-0";
                     urunler.Columns.Add("esira", typeof(int));
                     urunler.Columns["esira"].DefaultValue = 0;
+                    // pluoku bound the grid before the table had columns; binding it again makes
+                    // the grid take them up under Mono too.
+                    dgstoklar.DataSource = null;
+                    dgstoklar.DataSource = urunler;
                 }
             }
             SqlConnection sqlbaglanti = new SqlConnection();
@@ -461,15 +466,21 @@ namespace DorriBex
         }
 
         /// <summary>
-        /// Signs the cashier in on the printer, stores the name, password and number for a later
-        /// repeated sign-in, and unlocks the sale controls. Only an exception from the printer
-        /// calls reaches the catch.
+        /// Signs the cashier in on the printer and, once it accepts, stores the name, password and
+        /// number for a later repeated sign-in, and unlocks the sale controls. Only an exception
+        /// from the printer calls reaches the catch.
         /// </summary>
         private void kasiyersec(int kno, string kadi, string ksfr)
         {
             try
             {
                 CPResponse response = new CPResponse(Printer.SignInCashier(kno, ksfr));
+                // A sign-in the printer refuses stores nothing and leaves the sale locked.
+                if (response.ErrorCode != 0)
+                {
+                    MessageBox.Show("Geçersiz kasiyer şifresi.", "Kasiyer Girişi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 tabsatis.Text = "KASA SATIŞ İŞLEMLERİ ->> [ Kasiyer No : " + kno.ToString() + " ] - [ Kasiyer Adı : " + kadi + " ]";
                 kasiyer = kadi;
                 kasiyersifre = ksfr;

@@ -358,7 +358,13 @@ namespace DorriBex {
 			if (Convert.ToDecimal( tb_fistop.Text ) > 0) {
 				// A split payment needs cash plus card to equal the total exactly, for example
 				// 30,00 + 20,50 for 50,50. The cash part is printed before the card part, and
-				// fiskayit(2, 0) runs only if both payments and the close succeed.
+				// fiskayit(2, 0) runs only if both payments and the close succeed. An empty or
+				// malformed amount counts as 0,00, as Enter in the box makes it.
+				decimal tutar;
+				if (!decimal.TryParse( tb_nakit.Text , out tutar ))
+					tb_nakit.Text = "0,00";
+				if (!decimal.TryParse( tb_kart.Text , out tutar ))
+					tb_kart.Text = "0,00";
 				if (Convert.ToDecimal( tb_nakit.Text ) + Convert.ToDecimal( tb_kart.Text ) == Convert.ToDecimal( tb_fistop.Text )) {
 					try {
 						using (FisToplam fisgoster = new FisToplam( Convert.ToDecimal( tb_fistop.Text ) )) {
@@ -419,9 +425,9 @@ namespace DorriBex {
 		void fiskayit(int satistipi, int fistipi) {
 			// Storing runs before the reset below. satiskayit reads the rows of satislar and
 			// odemekayit reads tb_fistop, tb_nakit and tb_kart, so clearing them first would store
-			// an empty sale with zero amounts.
-			satiskayit( );
-			odemekayit( satistipi , fistipi );
+			// an empty sale with zero amounts. A sale that could not be stored stays on screen.
+			if (!satiskayit( ) || !odemekayit( satistipi , fistipi ))
+				return;
 			tb_fistop.Text = "0,00";
 			tb_kart.Text = "0,00";
 			tb_nakit.Text = "0,00";
@@ -434,7 +440,7 @@ namespace DorriBex {
 		/// <summary>
 		/// satiskayit( )
 		/// </summary>
-		void satiskayit() {
+		bool satiskayit() {
 			// Only lines with ebag above zero are stored. This is the same filter used when the
 			// receipt total is computed.
 			DataRow[] rows = satislar.Select( "ebag>0" );
@@ -468,6 +474,7 @@ namespace DorriBex {
 						komut.ExecuteNonQuery( );
 					}
 					baglanti.Close( );
+					return true;
 				} else {
 					MessageBox.Show( "Sunucu ayarları yanlış." + "\n" + "\n" + "Lütfen Tekrar kontrol ediniz." , "Sunucu Ayarları" , MessageBoxButtons.OK , MessageBoxIcon.Error );
 				}
@@ -476,13 +483,14 @@ namespace DorriBex {
 			} finally {
 				baglanti.Close( );
 			}
+			return false;
 		}
 
 		/// <summary>
 		/// odemekayit( int satistipi , int fistipi )
 		/// </summary>
 			
-		void odemekayit(int satistipi, int fistipi) {
+		bool odemekayit(int satistipi, int fistipi) {
 			System.Data.SqlClient.SqlConnection baglanti = new System.Data.SqlClient.SqlConnection( );
 			string serverOther = "Server=" + sqlserver + ";Database=DorriBex;User Id=" + sqluser + ";Password=" + sqlpassword;
 			baglanti.ConnectionString = serverOther;
@@ -524,6 +532,7 @@ namespace DorriBex {
 					komut.Parameters.AddWithValue( "@tip" , fistipi );
 					komut.ExecuteNonQuery( );
 					baglanti.Close( );
+					return true;
 				} else {
 					MessageBox.Show( "Sunucu ayarları yanlış." + "\n" + "\n" + "Lütfen Tekrar kontrol ediniz." , "Sunucu Ayarları" , MessageBoxButtons.OK , MessageBoxIcon.Error );
 				}
@@ -532,6 +541,7 @@ namespace DorriBex {
 			} finally {
 				baglanti.Close( );
 			}
+			return false;
 		}
 	
 		/// <summary>
@@ -593,10 +603,11 @@ namespace DorriBex {
 		}
 		private void tb_kart_KeyDown(object sender , KeyEventArgs e) {
 			if (e.KeyCode == Keys.Return) {
-				// An empty box becomes "0,00" first because Convert.ToDecimal throws on an empty
-				// string. The value is then shown with two decimals, so 12,5 becomes 12,50, and
+				// An empty or malformed box becomes "0,00" first because Convert.ToDecimal throws
+				// on it. The value is then shown with two decimals, so 12,5 becomes 12,50, and
 				// focus moves on to tb_nakit.
-				if (tb_kart.Text == "")
+				decimal tutar;
+				if (!decimal.TryParse( tb_kart.Text , out tutar ))
 					tb_kart.Text = "0,00";
 				tb_kart.Text = string.Format( "{0:F2}" , Convert.ToDecimal( tb_kart.Text ) );
 				tb_nakit.Focus( );

@@ -13,10 +13,12 @@ namespace DorriBex
         {
             if (e.KeyCode== Keys.Enter)
             {
-                if (tb_nakit.Text == "")
+                decimal tutar;
+                if (!decimal.TryParse(tb_nakit.Text, out tutar))
                 {
-                    // An empty box becomes zero before parsing. Convert.ToDecimal uses the current
-                    // culture, so the comma in this default assumes a comma decimal separator.
+                    // An empty or malformed box becomes zero before parsing. Convert.ToDecimal uses
+                    // the current culture, so the comma in this default assumes a comma decimal
+                    // separator.
                     tb_nakit.Text = "0,00";
                 }
                 // The value is normalised to two decimals, e.g. "12,5" becomes "12,50". Focus then
@@ -30,8 +32,11 @@ namespace DorriBex
         {
             // Cash and card mirror each other so that cash plus card always equals tb_fistop.
             // Example: total 25,50 and card 10,00 give cash 15,50. Nothing bounds the result, so a
-            // card amount of 30,00 gives cash -4,50. Both boxes must hold text that
-            // Convert.ToDecimal accepts in the current culture.
+            // card amount of 30,00 gives cash -4,50. A card amount that Convert.ToDecimal does not
+            // accept in the current culture, such as an empty box, is set to 0,00 first.
+            decimal tutar;
+            if (!decimal.TryParse(tb_kart.Text, out tutar))
+                tb_kart.Text = "0,00";
             tb_nakit.Text = (Convert.ToDecimal(tb_fistop.Text) - Convert.ToDecimal(tb_kart.Text)).ToString();
             tb_nakit.Text = string.Format("{0:F2}", Convert.ToDecimal(tb_nakit.Text));
         }
@@ -40,6 +45,9 @@ namespace DorriBex
         {
             // Same rule in the other direction: the card amount is the total minus the cash
             // amount. Example: total 25,50 and cash 20,00 give card 5,50.
+            decimal tutar;
+            if (!decimal.TryParse(tb_nakit.Text, out tutar))
+                tb_nakit.Text = "0,00";
             tb_kart.Text = (Convert.ToDecimal(tb_fistop.Text) - Convert.ToDecimal(tb_nakit.Text)).ToString();
             tb_kart.Text = string.Format("{0:F2}", Convert.ToDecimal(tb_kart.Text));
         }
@@ -852,8 +860,9 @@ namespace DorriBex
             {
                 string result = Microsoft.VisualBasic.Interaction.InputBox("Z Raporu numarasını giriniz.", "Eski Z Raporu", "1");
                 // An empty result, which InputBox returns on Cancel, stops here before any
-                // parsing. Only a positive number reaches the printer.
-                if (!string.IsNullOrEmpty(result) && IsNumeric(result) && Convert.ToInt32(result)>0)
+                // parsing. Only a positive whole number reaches the printer.
+                int zno;
+                if (!string.IsNullOrEmpty(result) && IsNumeric(result) && int.TryParse(result, out zno) && zno>0)
                 {
                     try
                     {

@@ -83,6 +83,17 @@ public class PluTests
                 Assert.Contains("Kasa Stok Güncelleme: Güncelleme için listede hiç ürün bulunmuyor.!", d.Seen);
             }
             Assert.Equal(4, shop.Rows("DorriBex", "SELECT * FROM Plu").Count);
+
+            // A cleared price cell stops the update before Plu is rewritten.
+            list = List(shop, "");
+            list.Rows[0]["sfiyat1"] = DBNull.Value;
+            using (var d = new Dialogs())
+            {
+                shop.Click("btn_pluyaz");
+                Assert.Contains("Kasa Stok Güncelleme: Güncelleme hatası.!", d.Seen);
+                Assert.DoesNotContain("Kasa Stok Güncelleme: Stoklar başarıyla güncellendi.", d.Seen);
+            }
+            Assert.Equal(4, shop.Rows("DorriBex", "SELECT * FROM Plu").Count);
         }
     }
 
@@ -111,6 +122,15 @@ public class PluTests
                 shop.Click("btn_pluoku");
                 Assert.Contains("Kasadan Ürün Okuma: Kasada tanımlı hiç ürün bulunmuyor.", d.Seen);
             }
+
+            // A new form lists a Plu table that has no product 1.
+            shop.Sql("DorriBex", "INSERT INTO Plu (Pid, adi, barkod, fiyat, vergi, sbag, gbag, tartili) VALUES (2, 'SÜT', '8690000000024', 12.5, 8, 30, 1, 0)");
+            shop.Form.Dispose();
+            shop.Form = Shop.Open();
+            shop.Click("btnplu");
+            using (var d = new Dialogs())
+                shop.Click("btn_pluoku");
+            Assert.Equal("A200", shop.Get<DataTable>("urunler").Rows.Cast<DataRow>().Single()["ekodu"]);
         }
     }
 }

@@ -173,6 +173,26 @@ public class SaleTests
             var satis = shop.Rows("DorriBex", "SELECT fisno, barkod, adet, tutar, kasiyerno FROM Satis ORDER BY kno");
             Assert.Equal(4, satis.Count);
             Assert.Equal(new object[] { 1m, Bread, 2m, 10m, 1m }, satis[0].Select(v => v is string ? v : (object)Convert.ToDecimal(v)));
+
+            // A cleared card box counts as zero when it is left, a cleared cash box when paying.
+            shop.Scan(Bread);
+            shop.Get<TextBox>("tb_kart").Text = "";
+            Shop.Raise(shop.Get<TextBox>("tb_kart"), "OnValidating", new System.ComponentModel.CancelEventArgs());
+            Assert.Equal(new[] { "5,00", "0,00" }, new[] { "tb_nakit", "tb_kart" }.Select(n => shop.Get<TextBox>(n).Text));
+            shop.Get<TextBox>("tb_nakit").Text = "";
+            shop.Get<TextBox>("tb_kart").Text = "5,00";
+            Pay(shop, "btn_nk");
+            var last = shop.Rows("DorriBex", "SELECT fisno, nakit, kart FROM Odeme ORDER BY kno DESC")[0].Select(Convert.ToDecimal);
+            Assert.Equal(new[] { 4m, 0m, 5m }, last);
+
+            // A receipt the register closed but the database refused stays on screen, unstored.
+            shop.Sql("DorriBex", "CREATE TRIGGER kilit BEFORE INSERT ON Satis BEGIN SELECT RAISE(ABORT, 'kilitli'); END");
+            shop.Scan(Milk);
+            Pay(shop, "btn_nakit");
+            Assert.Contains("FİŞ NO: 5", shop.Printout.ToString());
+            Assert.Equal(1, shop.Get<DataTable>("satislar").Rows.Count);
+            Assert.True(shop.Get<bool>("satisaktif"));
+            Assert.Equal(4, shop.Rows("DorriBex", "SELECT * FROM Odeme").Count);
         }
     }
 }
