@@ -360,11 +360,8 @@ namespace DorriBex {
 				// 30,00 + 20,50 for 50,50. The cash part is printed before the card part, and
 				// fiskayit(2, 0) runs only if both payments and the close succeed. An empty or
 				// malformed amount counts as 0,00, as Enter in the box makes it.
-				decimal tutar;
-				if (!decimal.TryParse( tb_nakit.Text , out tutar ))
-					tb_nakit.Text = "0,00";
-				if (!decimal.TryParse( tb_kart.Text , out tutar ))
-					tb_kart.Text = "0,00";
+				tutarduzelt( tb_nakit );
+				tutarduzelt( tb_kart );
 				if (Convert.ToDecimal( tb_nakit.Text ) + Convert.ToDecimal( tb_kart.Text ) == Convert.ToDecimal( tb_fistop.Text )) {
 					try {
 						using (FisToplam fisgoster = new FisToplam( Convert.ToDecimal( tb_fistop.Text ) )) {
@@ -606,9 +603,7 @@ namespace DorriBex {
 				// An empty or malformed box becomes "0,00" first because Convert.ToDecimal throws
 				// on it. The value is then shown with two decimals, so 12,5 becomes 12,50, and
 				// focus moves on to tb_nakit.
-				decimal tutar;
-				if (!decimal.TryParse( tb_kart.Text , out tutar ))
-					tb_kart.Text = "0,00";
+				tutarduzelt( tb_kart );
 				tb_kart.Text = string.Format( "{0:F2}" , Convert.ToDecimal( tb_kart.Text ) );
 				tb_nakit.Focus( );
 			}

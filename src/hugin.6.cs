@@ -9,18 +9,22 @@ namespace DorriBex
 {
     public partial class hugin : Form
     {
+        /// <summary>
+        /// An empty or malformed amount box becomes zero before parsing. Convert.ToDecimal uses the
+        /// current culture, so the comma in this default assumes a comma decimal separator.
+        /// </summary>
+        private void tutarduzelt(TextBox kutu)
+        {
+            decimal tutar;
+            if (!decimal.TryParse(kutu.Text, out tutar))
+                kutu.Text = "0,00";
+        }
+
         private void tb_nakit_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode== Keys.Enter)
             {
-                decimal tutar;
-                if (!decimal.TryParse(tb_nakit.Text, out tutar))
-                {
-                    // An empty or malformed box becomes zero before parsing. Convert.ToDecimal uses
-                    // the current culture, so the comma in this default assumes a comma decimal
-                    // separator.
-                    tb_nakit.Text = "0,00";
-                }
+                tutarduzelt(tb_nakit);
                 // The value is normalised to two decimals, e.g. "12,5" becomes "12,50". Focus then
                 // returns to the barcode box for the next scan.
                 tb_nakit.Text = string.Format("{0:F2}", Convert.ToDecimal(tb_nakit.Text));
@@ -34,9 +38,7 @@ namespace DorriBex
             // Example: total 25,50 and card 10,00 give cash 15,50. Nothing bounds the result, so a
             // card amount of 30,00 gives cash -4,50. A card amount that Convert.ToDecimal does not
             // accept in the current culture, such as an empty box, is set to 0,00 first.
-            decimal tutar;
-            if (!decimal.TryParse(tb_kart.Text, out tutar))
-                tb_kart.Text = "0,00";
+            tutarduzelt(tb_kart);
             tb_nakit.Text = (Convert.ToDecimal(tb_fistop.Text) - Convert.ToDecimal(tb_kart.Text)).ToString();
             tb_nakit.Text = string.Format("{0:F2}", Convert.ToDecimal(tb_nakit.Text));
         }
@@ -45,9 +47,7 @@ namespace DorriBex
         {
             // Same rule in the other direction: the card amount is the total minus the cash
             // amount. Example: total 25,50 and cash 20,00 give card 5,50.
-            decimal tutar;
-            if (!decimal.TryParse(tb_nakit.Text, out tutar))
-                tb_nakit.Text = "0,00";
+            tutarduzelt(tb_nakit);
             tb_kart.Text = (Convert.ToDecimal(tb_fistop.Text) - Convert.ToDecimal(tb_nakit.Text)).ToString();
             tb_kart.Text = string.Format("{0:F2}", Convert.ToDecimal(tb_kart.Text));
         }
