@@ -58,13 +58,13 @@ namespace DorriBex
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(311, 112);
-            this.Controls.Add((Control)this.btn_iptal);
-            this.Controls.Add((Control)this.btn_tamam);
-            this.Controls.Add((Control)this.lb_toplam);
+            this.Controls.Add(this.btn_iptal);
+            this.Controls.Add(this.btn_tamam);
+            this.Controls.Add(this.lb_toplam);
             this.FormBorderStyle = FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = nameof(FisToplam);
+            this.Name = "FisToplam";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Fiş Toplamı";
             this.ResumeLayout(false);

@@ -118,7 +118,7 @@ namespace DorriBex
             this.dgurun.AllowUserToAddRows = false;
             this.dgurun.AllowUserToDeleteRows = false;
             gridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            gridViewCellStyle1.BackColor = Color.FromArgb(byte.MaxValue, 224, 192);
+            gridViewCellStyle1.BackColor = Color.FromArgb(255, 224, 192);
             gridViewCellStyle1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             gridViewCellStyle1.ForeColor = Color.Maroon;
             gridViewCellStyle1.SelectionBackColor = Color.Blue;
@@ -127,10 +127,10 @@ namespace DorriBex
             this.dgurun.ColumnHeadersDefaultCellStyle = gridViewCellStyle1;
             this.dgurun.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             gridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            gridViewCellStyle2.BackColor = Color.FromArgb(192, byte.MaxValue, 192);
+            gridViewCellStyle2.BackColor = Color.FromArgb(192, 255, 192);
             gridViewCellStyle2.Font = new Font("Tahoma", 8.25f);
             gridViewCellStyle2.ForeColor = Color.Black;
-            gridViewCellStyle2.SelectionBackColor = Color.FromArgb(128, 128, byte.MaxValue);
+            gridViewCellStyle2.SelectionBackColor = Color.FromArgb(128, 128, 255);
             gridViewCellStyle2.SelectionForeColor = Color.White;
             gridViewCellStyle2.WrapMode = DataGridViewTriState.False;
             this.dgurun.DefaultCellStyle = gridViewCellStyle2;
@@ -147,12 +147,12 @@ namespace DorriBex
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(524, 396);
-            this.Controls.Add((Control)this.dgurun);
+            this.Controls.Add(this.dgurun);
             this.FormBorderStyle = FormBorderStyle.Fixed3D;
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = nameof(Urunliste);
+            this.Name = "Urunliste";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Ürün Listesi";
             this.Load += new EventHandler(this.Urunliste_Load);
