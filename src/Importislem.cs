@@ -119,7 +119,6 @@ namespace DorriBex
 
             gv_import.DataSource = zsatis;
             gv_import.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
-            gv_import.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             // The indexes 0..4 follow the column order in the designer: adi, vergi, adet, tutar,
             // ubag.
             gv_import.Columns[0].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -203,7 +202,6 @@ namespace DorriBex
                     {
                         if (satir["adi"].ToString() == "Tanımsız")
                         {
-                            callanix_b = new akariaurun();
                             // A new connection is opened for every undefined row.
                             callanix_b = Urunbul(Convert.ToInt32(satir["ubag"].ToString()));
                             satir["adi"] = callanix_b.urunadi;

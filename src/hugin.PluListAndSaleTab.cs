@@ -188,7 +188,7 @@ namespace DorriBex
                         bicerik = emtiakayit["bicerik"].ToString();
                         // Read as an int, then stored in the int column esira through a decimal
                         // local.
-                        esira = (decimal)Convert.ToInt32(emtiakayit["esira"].ToString());
+                        esira = Convert.ToInt32(emtiakayit["esira"].ToString());
                     }
 
                     emtiakayit.Close();
@@ -227,7 +227,7 @@ namespace DorriBex
             dgstoklar.ClearSelection();
             // Selects and scrolls to the newest row, so the list follows the load.
             dgstoklar.Rows[dgstoklar.Rows.Count - 1].Selected = true;
-            dgstoklar.FirstDisplayedScrollingRowIndex = dgstoklar.RowCount - 1; ;
+            dgstoklar.FirstDisplayedScrollingRowIndex = dgstoklar.RowCount - 1;
         }
 
         /// <summary>
@@ -359,17 +359,17 @@ namespace DorriBex
                     if (response.ErrorCode == 0)
                     {
                         paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM FİŞ SAYISI   : " + paramss.ToString() + " ADET " + '\n';
+                        mesaj = mesaj + "TOPLAM FİŞ SAYISI   : " + paramss + " ADET " + '\n';
                         paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM TUTARI       : " + paramss.ToString() + " TL " + '\n' + '\n';
+                        mesaj = mesaj + "TOPLAM TUTARI       : " + paramss + " TL " + '\n' + '\n';
                         paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM SATIŞ FİŞİ SAYISI    : " + paramss.ToString() + " ADET " + '\n';
+                        mesaj = mesaj + "TOPLAM SATIŞ FİŞİ SAYISI    : " + paramss + " ADET " + '\n';
                         paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM SATIŞ TUTARI         : " + paramss.ToString() + " TL " + '\n' + '\n';
+                        mesaj = mesaj + "TOPLAM SATIŞ TUTARI         : " + paramss + " TL " + '\n' + '\n';
                         paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM İPTAL FİŞ SAYISI : " + paramss.ToString() + " ADET " + '\n';
+                        mesaj = mesaj + "TOPLAM İPTAL FİŞ SAYISI : " + paramss + " ADET " + '\n';
                         paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM İPTAL TUTARI     : " + paramss.ToString() + " TL " + '\n' + '\n';
+                        mesaj = mesaj + "TOPLAM İPTAL TUTARI     : " + paramss + " TL " + '\n' + '\n';
                         // Fields 7 to 9 are skipped. The 10th field is the cash total.
                         paramss = response.GetNextParam();
                         paramss = response.GetNextParam();
@@ -378,13 +378,13 @@ namespace DorriBex
                         // An empty or missing field is shown as 0. Only the cash and card totals
                         // get this fallback.
                         if (String.IsNullOrEmpty(paramss)) paramss = "0";
-                        mesaj = mesaj + "TOPLAM NAKİT ÖDEME TUTARI           : " + paramss.ToString() + " TL " + '\n';
+                        mesaj = mesaj + "TOPLAM NAKİT ÖDEME TUTARI           : " + paramss + " TL " + '\n';
                         // Fields 11 and 12 are skipped. The 13th field is the card total.
                         paramss = response.GetNextParam();
                         paramss = response.GetNextParam();
                         paramss = response.GetNextParam();
                         if (String.IsNullOrEmpty(paramss)) paramss = "0";
-                        mesaj = mesaj + "TOPLAM KREDİ KARTLI ÖDEME TUTARI    : " + paramss.ToString() + " TL " + '\n';
+                        mesaj = mesaj + "TOPLAM KREDİ KARTLI ÖDEME TUTARI    : " + paramss + " TL " + '\n';
                         MessageBox.Show(mesaj, "Kasa Durum Raporu", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         tb_barkod.Focus();
                     }
@@ -505,7 +505,7 @@ namespace DorriBex
                 // current document.
                 fisbilgial();
                 tusata();
-                CPResponse responsecs = new CPResponse(Printer.SignInCashier(9, "CASHIER_PASSWORD"));
+                Printer.SignInCashier(9, "CASHIER_PASSWORD");
                 tb_barkod.Focus();
             }
             catch

@@ -869,7 +869,7 @@ namespace DorriBex
                         CPResponse response = new CPResponse(Printer.SignInCashier(9, "14710"));
                         // The same number is passed as both the start and the end, so exactly one
                         // past Z report is printed.
-                        response = new CPResponse(Printer.PrintEJPeriodic(Convert.ToInt32(result), 0, Convert.ToInt32(result), 0, 3));
+                        response = new CPResponse(Printer.PrintEJPeriodic(zno, 0, zno, 0, 3));
                         if (response.ErrorCode != 0)
                         {
                             MessageBox.Show("Eski Z Raporu alınamadı. Kasiyer yetkisi yetersiz olabilir", "Eski Z Raporu", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

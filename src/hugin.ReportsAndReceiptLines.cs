@@ -124,7 +124,7 @@ namespace DorriBex
                 belgebas = belgedurum();
                 if (belgebas == false)
                 {
-                    CPResponse response = new CPResponse(Printer.CheckPrinterStatus());
+                    Printer.CheckPrinterStatus();
                     // The third '|'-separated field of the last log line holds the register state.
                     // The line must have at least three fields, or the index throws.
                     String[] s = printer.GetLastLog().Split('|');

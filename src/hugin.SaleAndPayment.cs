@@ -39,7 +39,6 @@ namespace DorriBex {
 					    while (urunozellikoku.Read( )) {
 						    pluid = Convert.ToInt32( urunozellikoku[ "pid" ].ToString( ) );
 						    isim = urunozellikoku[ "adi" ].ToString( );
-						    urunozellikoku[ "barkod" ].ToString( );
 						    vergi = Convert.ToDecimal( urunozellikoku[ "vergi" ].ToString( ) );
 						    fiyat = Convert.ToDecimal( urunozellikoku[ "fiyat" ].ToString( ) );
 						    subag = Convert.ToInt32( urunozellikoku[ "sbag" ].ToString( ) );
@@ -148,9 +147,8 @@ namespace DorriBex {
 		bool kasadurum() {
 			bool durumsonuc;
 			try {
-				CPResponse kres = new CPResponse( Printer.CheckPrinterStatus( ) );
-				string flag = printer.GetLastLog( );
-				var flags = flag.Split( new char[] { '|' } );
+				Printer.CheckPrinterStatus( );
+				string[] flags = printer.GetLastLog( ).Split( '|' );
 				// GetLastLog is split on '|'. Field 4 must hold the success text and field 2 one
 				// of the two listed states for the till to count as ready. A log with fewer than
 				// five fields throws IndexOutOfRangeException, which the catch turns into false.
@@ -201,8 +199,7 @@ namespace DorriBex {
 			else
 				ktip = 1;
 			try {
-				CPResponse ssonuc = null;
-				ssonuc = new CPResponse( Printer.PrintItem( 0 , smiktar , sfiyat , sadi , sbarkod , sdep , ktip ) );
+				CPResponse ssonuc = new CPResponse( Printer.PrintItem( 0 , smiktar , sfiyat , sadi , sbarkod , sdep , ktip ) );
 				if (ssonuc.ErrorCode == 0)
 					return true;
 				else
@@ -220,8 +217,7 @@ namespace DorriBex {
 				
 		bool satissil(int spluno, decimal smiktar) {
 			try {
-				CPResponse ssonuc = null;
-				ssonuc = new CPResponse( Printer.Void( spluno , smiktar ) );
+				CPResponse ssonuc = new CPResponse( Printer.Void( spluno , smiktar ) );
 				if (ssonuc.ErrorCode == 0)
 					return true;
 				else

@@ -678,7 +678,7 @@ namespace DorriBex
 
                         try
                         {
-                            CPResponse hizliCRS = new CPResponse(Printer.SignInCashier(9, "14710"));
+                            Printer.SignInCashier(9, "14710");
                         }
                         catch (Exception ex)
                         {
