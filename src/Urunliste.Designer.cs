@@ -27,8 +27,8 @@ namespace DorriBex
         private void Urunler()
         {
             SqlConnection sqlConnection = new SqlConnection();
-            string str = "Server=" + hugin.sqlserver + ";Database=" + hugin.sqldatabase + ";User Id=" + hugin.sqluser + ";Password=" + hugin.sqlpassword;
-            sqlConnection.ConnectionString = str;
+            string baglantibilgisi = "Server=" + hugin.sqlserver + ";Database=" + hugin.sqldatabase + ";User Id=" + hugin.sqluser + ";Password=" + hugin.sqlpassword;
+            sqlConnection.ConnectionString = baglantibilgisi;
             try
             {
                 sqlConnection.Open();

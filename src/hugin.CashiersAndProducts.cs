@@ -509,49 +509,49 @@ namespace DorriBex {
             cevap = MessageBox.Show("Kasa stokları güncellensin mi?", "Güncelleme Onayı", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (cevap == DialogResult.Yes)
             {
-                int chk = 1;
+                int sayac = 1;
                 try
                 {
                     if (urunler.Rows.Count > 0)
                     {
-                        DataRow[] enTop = urunler.Select("chk=1");
-                        if (enTop.Length > 0)
+                        DataRow[] secili = urunler.Select("chk=1");
+                        if (secili.Length > 0)
                         {
-                            // Maximum equals the ticked count and chk starts at 1, so the last row
+                            // Maximum equals the ticked count and sayac starts at 1, so the last row
                             // sets Value to Maximum; with four ticked rows Value goes 1, 2, 3, 4.
                             tb_pr.Minimum = 0;
-                            tb_pr.Maximum = enTop.Length;
+                            tb_pr.Maximum = secili.Length;
                             tb_pr.Visible = true;
 
-                            foreach (DataRow dr in enTop)
+                            foreach (DataRow dr in secili)
                             {
-                                classurun sagrun = new classurun();
-                                sagrun.pluno = Convert.ToInt32(dr["pluid"].ToString());
-                                sagrun.pluad = dr["efadi"].ToString().Trim();
-                                sagrun.depno = Convert.ToInt32(dr["grupbag"].ToString());
-                                sagrun.fiyat = Convert.ToDecimal(dr["sfiyat1"].ToString());
+                                classurun urun = new classurun();
+                                urun.pluno = Convert.ToInt32(dr["pluid"].ToString());
+                                urun.pluad = dr["efadi"].ToString().Trim();
+                                urun.depno = Convert.ToInt32(dr["grupbag"].ToString());
+                                urun.fiyat = Convert.ToDecimal(dr["sfiyat1"].ToString());
                                 // Only rows whose trimmed btipi is "Ean 13(12)" and whose trimmed
                                 // bicerik is "7-2-3" count as weighed. pluyaz applies the same
                                 // test for tartili, so change both together.
                                 if (dr["btipi"].ToString().Trim()== "Ean 13(12)" && dr["bicerik"].ToString().Trim()== "7-2-3")
                                 {
-                                    sagrun.tarti = 1;
+                                    urun.tarti = 1;
                                 }
                                 else
                                 {
-                                    sagrun.tarti = 0;
+                                    urun.tarti = 0;
                                 }
-                                sagrun.barkod = dr["barkod"].ToString().Trim();
-                                sagrun.kategory = 1;
-                                tb_pr.Value = chk;
-                                chk++;
+                                urun.barkod = dr["barkod"].ToString().Trim();
+                                urun.kategory = 1;
+                                tb_pr.Value = sayac;
+                                sayac++;
                                 // maxplu only rises here. Ticked rows come in list order, so each
                                 // new highest pluid is written through plumaxyaz: with maxplu 3
                                 // and ticked pluid 1 to 5, Sonpluno becomes 4 and then 5. pluyaz
                                 // later uses this value as its cutoff.
-                                if (sagrun.pluno > maxplu)
+                                if (urun.pluno > maxplu)
                                 {
-                                    plumaxyaz(sagrun.pluno);
+                                    plumaxyaz(urun.pluno);
                                 }
                             }
                         }
@@ -684,14 +684,14 @@ namespace DorriBex {
         }
 
         /// <summary>
-        /// b keeps maxplu as it was before the confirmation. The loop only moves the progress bar;
-        /// the clearing itself is plumaxyaz(1) followed by truncating Plu. The counter is reset to
-        /// 1, not 0, and before the truncate, so if the truncate fails Sonpluno is already 1.
+        /// plusayisi keeps maxplu as it was before the confirmation. The loop only moves the progress
+        /// bar; the clearing itself is plumaxyaz(1) followed by truncating Plu. The counter is reset
+        /// to 1, not 0, and before the truncate, so if the truncate fails Sonpluno is already 1.
         /// </summary>
         private void btn_plusil_Click(object sender, EventArgs e)
         {
-            int b;
-            b = maxplu;
+            int plusayisi;
+            plusayisi = maxplu;
             DialogResult cevap;
             cevap = MessageBox.Show("Tüm kasa stokları silinecektir emin misiniz?", "Tüm Kasa Stoklarını Silme Onayı", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (cevap == DialogResult.Yes)
@@ -701,9 +701,9 @@ namespace DorriBex {
                     tb_pr.Minimum = 0;
                     tb_pr.Maximum = maxplu;
                     tb_pr.Visible = true;
-                    for (int i = 0; i < b; i++)
+                    for (int i = 0; i < plusayisi; i++)
                     {
-                        // With b = 250 the bar ends at 250, equal to Maximum.
+                        // With plusayisi = 250 the bar ends at 250, equal to Maximum.
                         tb_pr.Value = i + 1;
                     }
                 }

@@ -1217,7 +1217,7 @@ namespace DorriBex
             this.btn_fiptal.Name = "btn_fiptal";
             this.btn_fiptal.Size = new System.Drawing.Size(140, 32);
             this.btn_fiptal.Text = "Fiş İptal (F10)";
-            this.btn_fiptal.Click += new System.EventHandler(this.bnt_fiptal_Click);
+            this.btn_fiptal.Click += new System.EventHandler(this.btn_fiptal_Click);
             // 
             // btn_u1
             // 

@@ -349,7 +349,7 @@ namespace DorriBex
         /// </summary>
         private void btn_cekmece_Click(object sender, EventArgs e)
         {
-            string paramss = "", mesaj = "";
+            string param = "", mesaj = "";
             DialogResult rapor = MessageBox.Show("Kasa Durum Raporu alınsın mı?", "Rapor Onayı", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (rapor == DialogResult.Yes)
             {
@@ -358,33 +358,33 @@ namespace DorriBex
                     CPResponse response = new CPResponse(Printer.GetDrawerInfo());
                     if (response.ErrorCode == 0)
                     {
-                        paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM FİŞ SAYISI   : " + paramss + " ADET " + '\n';
-                        paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM TUTARI       : " + paramss + " TL " + '\n' + '\n';
-                        paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM SATIŞ FİŞİ SAYISI    : " + paramss + " ADET " + '\n';
-                        paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM SATIŞ TUTARI         : " + paramss + " TL " + '\n' + '\n';
-                        paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM İPTAL FİŞ SAYISI : " + paramss + " ADET " + '\n';
-                        paramss = response.GetNextParam();
-                        mesaj = mesaj + "TOPLAM İPTAL TUTARI     : " + paramss + " TL " + '\n' + '\n';
+                        param = response.GetNextParam();
+                        mesaj = mesaj + "TOPLAM FİŞ SAYISI   : " + param + " ADET " + '\n';
+                        param = response.GetNextParam();
+                        mesaj = mesaj + "TOPLAM TUTARI       : " + param + " TL " + '\n' + '\n';
+                        param = response.GetNextParam();
+                        mesaj = mesaj + "TOPLAM SATIŞ FİŞİ SAYISI    : " + param + " ADET " + '\n';
+                        param = response.GetNextParam();
+                        mesaj = mesaj + "TOPLAM SATIŞ TUTARI         : " + param + " TL " + '\n' + '\n';
+                        param = response.GetNextParam();
+                        mesaj = mesaj + "TOPLAM İPTAL FİŞ SAYISI : " + param + " ADET " + '\n';
+                        param = response.GetNextParam();
+                        mesaj = mesaj + "TOPLAM İPTAL TUTARI     : " + param + " TL " + '\n' + '\n';
                         // Fields 7 to 9 are skipped. The 10th field is the cash total.
-                        paramss = response.GetNextParam();
-                        paramss = response.GetNextParam();
-                        paramss = response.GetNextParam();
-                        paramss = response.GetNextParam();
+                        param = response.GetNextParam();
+                        param = response.GetNextParam();
+                        param = response.GetNextParam();
+                        param = response.GetNextParam();
                         // An empty or missing field is shown as 0. Only the cash and card totals
                         // get this fallback.
-                        if (String.IsNullOrEmpty(paramss)) paramss = "0";
-                        mesaj = mesaj + "TOPLAM NAKİT ÖDEME TUTARI           : " + paramss + " TL " + '\n';
+                        if (String.IsNullOrEmpty(param)) param = "0";
+                        mesaj = mesaj + "TOPLAM NAKİT ÖDEME TUTARI           : " + param + " TL " + '\n';
                         // Fields 11 and 12 are skipped. The 13th field is the card total.
-                        paramss = response.GetNextParam();
-                        paramss = response.GetNextParam();
-                        paramss = response.GetNextParam();
-                        if (String.IsNullOrEmpty(paramss)) paramss = "0";
-                        mesaj = mesaj + "TOPLAM KREDİ KARTLI ÖDEME TUTARI    : " + paramss + " TL " + '\n';
+                        param = response.GetNextParam();
+                        param = response.GetNextParam();
+                        param = response.GetNextParam();
+                        if (String.IsNullOrEmpty(param)) param = "0";
+                        mesaj = mesaj + "TOPLAM KREDİ KARTLI ÖDEME TUTARI    : " + param + " TL " + '\n';
                         MessageBox.Show(mesaj, "Kasa Durum Raporu", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         tb_barkod.Focus();
                     }

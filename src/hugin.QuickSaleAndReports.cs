@@ -185,7 +185,7 @@ namespace DorriBex
                 {
                     if (btn_fiptal.Enabled)
                     {
-                        bnt_fiptal_Click(sender, e);
+                        btn_fiptal_Click(sender, e);
                     }
                 }
 

@@ -421,13 +421,13 @@ namespace DorriBex
                         // Convert.ToInt32 throws FormatException for empty or non-numeric text.
                         // The general catch then stops the loop, and the rates before it stay sent
                         // and saved.
-                        int text = Convert.ToInt32(((TextBox)tabdepartman.Controls["tb_kdv" + (i + 1)]).Text);
+                        int oran = Convert.ToInt32(((TextBox)tabdepartman.Controls["tb_kdv" + (i + 1)]).Text);
 
-                        CPResponse response = new CPResponse(Printer.SetVATRate(i, text));
+                        CPResponse response = new CPResponse(Printer.SetVATRate(i, oran));
                         Thread.Sleep(200);
                         if (response.ErrorCode == 0)
                         {
-                            vergiyaz(i + 1, text);
+                            vergiyaz(i + 1, oran);
                             MessageBox.Show("İŞLEM BAŞARILI", "KDV" + response.GetNextParam(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
 
@@ -466,10 +466,10 @@ namespace DorriBex
                     }
                     // Item k of every combo is the text of tb_kdv(k+1), so combo index k always
                     // means device VAT rate k+1. btn_depyaz_Click relies on this when it adds 1.
-                    for (int ct1 = 1; ct1 < 9; ++ct1)
+                    for (int i = 1; i < 9; ++i)
                     {
-                        for (int ct2 = 1; ct2 < 9; ++ct2)
-                            ((ComboBox)tabdepartman.Controls["cb_kdv" + ct1]).Items.Add(((TextBox)tabdepartman.Controls["tb_kdv" + ct2]).Text);
+                        for (int j = 1; j < 9; ++j)
+                            ((ComboBox)tabdepartman.Controls["cb_kdv" + i]).Items.Add(((TextBox)tabdepartman.Controls["tb_kdv" + j]).Text);
                     }
                 }
 
@@ -537,26 +537,26 @@ namespace DorriBex
                     {
                         // This 1-based number is both the device department number and the column
                         // suffix departman1..8.
-                        int package = i + 1;
+                        int depno = i + 1;
                         string text = ((TextBox)tabdepartman.Controls["tb_dep" + (i + 1)]).Text;
                         // SelectedIndex is zero-based while the device VAT number is one-based, so
                         // the third combo item (index 2) is sent as rate 3. With nothing selected,
                         // SelectedIndex is -1 and 0 is sent.
                         int vatrateno = ((ComboBox)tabdepartman.Controls["cb_kdv" + (i + 1)]).SelectedIndex + 1;
 
-                        CPResponse response = new CPResponse(Printer.SetDepartment(package, text, vatrateno, 0, 0));
+                        CPResponse response = new CPResponse(Printer.SetDepartment(depno, text, vatrateno, 0, 0));
 
                         if (response.ErrorCode == 0)
                         {
                             // The database keeps the zero-based combo index, not the device
                             // number. Rate 3 is stored as 2, which is the value departmanoku later
                             // puts straight back into SelectedIndex.
-                            departmanyaz(package,text,vatrateno-1);
+                            departmanyaz(depno,text,vatrateno-1);
 
                             string par= response.GetNextParam();
                             // Convert.ToString gives "" when the combo has no selection.
-                            string kvd = Convert.ToString(((ComboBox)tabdepartman.Controls["cb_kdv" + (i + 1)]).SelectedItem);
-                            MessageBox.Show("İŞLEM BAŞARILI", par + "  KDV %" + kvd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            string kdv = Convert.ToString(((ComboBox)tabdepartman.Controls["cb_kdv" + (i + 1)]).SelectedItem);
+                            MessageBox.Show("İŞLEM BAŞARILI", par + "  KDV %" + kdv, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         else
                         {

@@ -21,8 +21,8 @@ namespace DorriBex {
 
     			// The same connection string is built in satiskayit and odemekayit. A change to
     			// the server, database or login must be made in all three places.
-    			string serverOther = "Server=" + sqlserver + ";Database=DorriBex;User Id=" + sqluser + ";Password=" + sqlpassword;
-			baglanti.ConnectionString = serverOther;
+    			string baglantibilgisi = "Server=" + sqlserver + ";Database=DorriBex;User Id=" + sqluser + ";Password=" + sqlpassword;
+			baglanti.ConnectionString = baglantibilgisi;
 			try {
 				baglanti.Open( );
                 if (baglanti.State == System.Data.ConnectionState.Open) {
@@ -391,9 +391,9 @@ namespace DorriBex {
 			}
 		}
 		/// <summary>
-		/// bnt_fiptal_Click fiş iptal
+		/// btn_fiptal_Click fiş iptal
 		/// </summary>
-		private void bnt_fiptal_Click(object sender , EventArgs e) {
+		private void btn_fiptal_Click(object sender , EventArgs e) {
 			if (satislar.Rows.Count > 0) {
 				DialogResult dr = MessageBox.Show( "Fiş iptal edilsin mi?" , "Fiş İptal Onayı" , MessageBoxButtons.YesNo , MessageBoxIcon.Question );
 				if (dr == DialogResult.Yes) {
@@ -438,8 +438,8 @@ namespace DorriBex {
 			// receipt total is computed.
 			DataRow[] rows = satislar.Select( "ebag>0" );
 			System.Data.SqlClient.SqlConnection baglanti = new System.Data.SqlClient.SqlConnection( );
-			string serverOther = "Server=" + sqlserver + ";Database=DorriBex;User Id=" + sqluser + ";Password=" + sqlpassword;
-			baglanti.ConnectionString = serverOther;
+			string baglantibilgisi = "Server=" + sqlserver + ";Database=DorriBex;User Id=" + sqluser + ";Password=" + sqlpassword;
+			baglanti.ConnectionString = baglantibilgisi;
 			try {
 				baglanti.Open( );
 				if (baglanti.State == ConnectionState.Open) {
@@ -485,8 +485,8 @@ namespace DorriBex {
 			
 		bool odemekayit(int satistipi, int fistipi) {
 			System.Data.SqlClient.SqlConnection baglanti = new System.Data.SqlClient.SqlConnection( );
-			string serverOther = "Server=" + sqlserver + ";Database=DorriBex;User Id=" + sqluser + ";Password=" + sqlpassword;
-			baglanti.ConnectionString = serverOther;
+			string baglantibilgisi = "Server=" + sqlserver + ";Database=DorriBex;User Id=" + sqluser + ";Password=" + sqlpassword;
+			baglanti.ConnectionString = baglantibilgisi;
 			try {
 				baglanti.Open( );
 				if (baglanti.State == ConnectionState.Open) {
