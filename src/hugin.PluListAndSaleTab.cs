@@ -45,10 +45,9 @@ namespace DorriBex
                         ourun.tarti = Convert.ToInt32(plukayit["tartili"].ToString());
                         ourun.barkod = plukayit["barkod"].ToString();
                         ourun.kategory = 1;
-                        // urunsatir creates the urunler columns for Pid 1, or for the first row
-                        // when they are missing. Ordering by Pid puts that row ahead of the higher
-                        // numbers.
-                        urunsatir(ourun, Convert.ToInt32(plukayit["Pid"].ToString()));
+                        // urunsatir creates the urunler columns for the first row when they are
+                        // missing.
+                        urunsatir(ourun);
                         // Lets the grid repaint each row as it is added. Message processing resets
                         // Cursor.Current, so the wait cursor is set again afterwards.
                         Application.DoEvents();
@@ -114,51 +113,48 @@ namespace DorriBex
         /// strings and zeros for the stock fields. With several matches, the last one read wins. On
         /// a connection or SQL failure, no row is added.
         /// </summary>
-        private void urunsatir(classurun ourun, int pno)
+        private void urunsatir(classurun ourun)
         {
             string ekodu = "", btipi = "", gadi = "", bicerik = "";
             decimal vyuzde = 0, esira = 0;
             int grupbag = 0, sverno = 0;
-            if (pno == 1 || urunler.Columns.Count < 12)
+            // Adds 13 columns, so after the first build the count never drops below 12 and the
+            // schema is not added twice. urunler.Clear() in pluoku keeps the columns.
+            if (urunler.Columns.Count < 12)
             {
-                // Adds 13 columns, so after the first build the count never drops below 12 and the
-                // schema is not added twice. urunler.Clear() in pluoku keeps the columns.
-                if (urunler.Columns.Count < 12)
-                {
-                    urunler.Columns.Add("chk", typeof(int));
-                    urunler.Columns["chk"].DefaultValue = 1;
-                    urunler.Columns.Add("pluid", typeof(int));
-                    urunler.Columns["pluid"].DefaultValue = 0;
-                    urunler.Columns.Add("ekodu", typeof(string));
-                    urunler.Columns["ekodu"].DefaultValue = "";
-                    urunler.Columns.Add("efadi", typeof(string));
-                    urunler.Columns["efadi"].DefaultValue = "";
-                    urunler.Columns.Add("gadi", typeof(string));
-                    urunler.Columns["gadi"].DefaultValue = "";
-                    urunler.Columns.Add("vyuzde", typeof(decimal));
-                    urunler.Columns["vyuzde"].DefaultValue = 0;
-                    urunler.Columns.Add("barkod", typeof(string));
-                    urunler.Columns["barkod"].DefaultValue = "";
-                    urunler.Columns.Add("sfiyat1", typeof(decimal));
-                    urunler.Columns["sfiyat1"].DefaultValue = 0;
-                    urunler.Columns.Add("grupbag", typeof(int));
-                    urunler.Columns["grupbag"].DefaultValue = 0;
-                    urunler.Columns.Add("sverno", typeof(int));
-                    urunler.Columns["sverno"].DefaultValue = 0;
-                    urunler.Columns.Add("btipi", typeof(string));
-                    // Defaults apply only when a value is left out. The Rows.Add below passes all
-                    // 13 values, so a missing stock record stores "" here rather than these
-                    // defaults.
-                    urunler.Columns["btipi"].DefaultValue = "Ean13(12)";
-                    urunler.Columns.Add("bicerik", typeof(string));
-                    urunler.Columns["bicerik"].DefaultValue = "0-0-0";
-                    urunler.Columns.Add("esira", typeof(int));
-                    urunler.Columns["esira"].DefaultValue = 0;
-                    // pluoku bound the grid before the table had columns; binding it again makes
-                    // the grid take them up under Mono too.
-                    dgstoklar.DataSource = null;
-                    dgstoklar.DataSource = urunler;
-                }
+                urunler.Columns.Add("chk", typeof(int));
+                urunler.Columns["chk"].DefaultValue = 1;
+                urunler.Columns.Add("pluid", typeof(int));
+                urunler.Columns["pluid"].DefaultValue = 0;
+                urunler.Columns.Add("ekodu", typeof(string));
+                urunler.Columns["ekodu"].DefaultValue = "";
+                urunler.Columns.Add("efadi", typeof(string));
+                urunler.Columns["efadi"].DefaultValue = "";
+                urunler.Columns.Add("gadi", typeof(string));
+                urunler.Columns["gadi"].DefaultValue = "";
+                urunler.Columns.Add("vyuzde", typeof(decimal));
+                urunler.Columns["vyuzde"].DefaultValue = 0;
+                urunler.Columns.Add("barkod", typeof(string));
+                urunler.Columns["barkod"].DefaultValue = "";
+                urunler.Columns.Add("sfiyat1", typeof(decimal));
+                urunler.Columns["sfiyat1"].DefaultValue = 0;
+                urunler.Columns.Add("grupbag", typeof(int));
+                urunler.Columns["grupbag"].DefaultValue = 0;
+                urunler.Columns.Add("sverno", typeof(int));
+                urunler.Columns["sverno"].DefaultValue = 0;
+                urunler.Columns.Add("btipi", typeof(string));
+                // Defaults apply only when a value is left out. The Rows.Add below passes all
+                // 13 values, so a missing stock record stores "" here rather than these
+                // defaults.
+                urunler.Columns["btipi"].DefaultValue = "Ean13(12)";
+                urunler.Columns.Add("bicerik", typeof(string));
+                urunler.Columns["bicerik"].DefaultValue = "0-0-0";
+                urunler.Columns.Add("esira", typeof(int));
+                urunler.Columns["esira"].DefaultValue = 0;
+                // pluoku bound the grid before the table had columns; binding it again makes
+                // the grid take them up under Mono too.
+                dgstoklar.DataSource = null;
+                dgstoklar.DataSource = urunler;
             }
             SqlConnection sqlbaglanti = new SqlConnection();
             String baglantibilgisi = @"Server=" + sqlserver + ";Database=" + sqldatabase + ";User Id=" + sqluser + ";Password=" + sqlpassword;
